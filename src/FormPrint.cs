@@ -122,6 +122,12 @@ namespace shirocs
 			// edits at once; a negative value widens the area beyond the page.
 			int yohaku = (int)this.m_numYohaku.Value;
 			Rectangle r = e.PageBounds;
+			// Mono は横向きの用紙にも縦の PageBounds を渡すので、印刷では向きに合わせて入れ替える
+			// (Mono のプレビューは縦の用紙に描くのでそのまま)
+			if (e.PageSettings.Landscape && r.Width < r.Height && !m_pd.PrintController.IsPreview)
+			{
+				r = new Rectangle(r.X, r.Y, r.Height, r.Width);
+			}
 			r.X += yohaku;
 			r.Y += yohaku;
 			r.Width -= yohaku * 2;
@@ -271,6 +277,8 @@ namespace shirocs
 		/// </summary>
 		private void m_btnPrintStart_Click(object sender, EventArgs e)
 		{
+			// プレビューが差し替えたままのコントローラではプリンタに出ないので、印刷用に戻す
+			this.m_pd.PrintController = new StandardPrintController();
 			if (m_chkPrintDlg.Checked)
 			{
 				PrintDialog dlg = new PrintDialog();
