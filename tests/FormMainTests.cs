@@ -182,6 +182,12 @@ namespace shirocs.Tests
                 Reach.Call(form, "m_pct_MouseDown", picture, new MouseEventArgs(MouseButtons.Left, 1, start.X, start.Y, 0));
                 Reach.Call(form, "m_pct_MouseMove", picture, new MouseEventArgs(MouseButtons.Left, 0, end.X, end.Y, 0));
                 Reach.Call(form, "m_pct_MouseUp", picture, new MouseEventArgs(MouseButtons.Left, 1, end.X, end.Y, 0));
+                using (Bitmap shown = new Bitmap(picture.Width, picture.Height))
+                {
+                    // This column of the box crosses no red ink, so red in it is the selection's edge.
+                    picture.DrawToBitmap(shown, new Rectangle(Point.Empty, shown.Size));
+                    Assert.Contains(Color.Red.ToArgb(), Enumerable.Range(0, shown.Height).Select(y => shown.GetPixel(client.Width / 8, y).ToArgb()));
+                }
 
                 string saved = Path.Combine(m_dir, "saved.png");
                 Reach.Call(form, "SaveToFile", saved);
