@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Drawing.Printing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -237,6 +238,35 @@ namespace shirocs.Tests
                 Assert.Equal(30, margin);
                 Assert.Equal(20, new Valvotia.File.IniFile(IniPath).Read("print", "s_offsetV", 0));
                 Assert.Equal(-10, new Valvotia.File.IniFile(IniPath).Read("print", "s_offsetH", 0));
+            }
+        }
+
+        [Fact]
+        public void PrintFitsTheImageInsideTheMarginOfALandscapePage()
+        {
+            using (FormPrint print = new FormPrint(IniPath))
+            using (Bitmap image = new Bitmap(200, 100))
+            using (Bitmap page = new Bitmap(1169, 827))
+            using (Graphics graphics = Graphics.FromImage(page))
+            {
+                graphics.Clear(Color.White);
+                using (Graphics ink = Graphics.FromImage(image))
+                {
+                    ink.Clear(Color.Red);
+                }
+                Reach.Set(print, "m_img", image);
+                Reach.Get<NumericUpDown>(print, "m_numYohaku").Value = 100;
+                PageSettings settings = new PageSettings();
+                settings.Landscape = true;
+
+                // As Mono gives it: the bounds of the upright sheet for a landscape page.
+                Reach.Call(print, "pd_PrintPage", print, new PrintPageEventArgs(graphics, Rectangle.Empty, new Rectangle(0, 0, 827, 1169), settings));
+
+                // 1169 x 827 less the margin is 969 x 627; the 2:1 image fits its width and is centred.
+                Assert.Equal(Color.Red.ToArgb(), page.GetPixel(1060, 413).ToArgb());
+                Assert.Equal(Color.White.ToArgb(), page.GetPixel(1080, 413).ToArgb());
+                Assert.Equal(Color.White.ToArgb(), page.GetPixel(600, 160).ToArgb());
+                Assert.Equal(Color.Red.ToArgb(), page.GetPixel(600, 180).ToArgb());
             }
         }
 
