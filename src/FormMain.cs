@@ -235,11 +235,6 @@ namespace shirocs
                 // image.
                 m_rect = Rectangle.Empty;
 
-                m_filePath = fileName;
-
-                FileInfo fileInfo = new FileInfo(fileName);
-                this.Text = fileInfo.Name + " - Shirocs";
-
                 using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read))
                 {
                     using (Image img = Image.FromStream(fileStream))
@@ -249,6 +244,10 @@ namespace shirocs
                             // The format the file was decoded from is remembered so that Save
                             // writes the same format back.
                             this.m_imgFormat = img.RawFormat;
+                            if (this.m_img != null)
+                            {
+                                this.m_img.Dispose();
+                            }
                             // The bitmap is copied out of the decoded image, so it no longer
                             // depends on the stream, and the file can be closed while the image
                             // stays usable.
@@ -256,6 +255,13 @@ namespace shirocs
                         }
                     }
                 }
+
+                // The path and title change only once the file has been read, so Save never
+                // writes the previous image over a file that failed to open.
+                m_filePath = fileName;
+
+                FileInfo fileInfo = new FileInfo(fileName);
+                this.Text = fileInfo.Name + " - Shirocs";
             }
             catch (Exception exc)
             {
@@ -302,13 +308,29 @@ namespace shirocs
 
                 // Invoke blocks until the UI thread has shown the bitmap, so a pass never overlaps
                 // the display of the one before it.
-                this.Invoke(new Action<Bitmap>(SetImage), img);
+                try
+                {
+                    this.Invoke(new Action<Bitmap>(SetImage), img);
+                }
+                catch (InvalidOperationException)
+                {
+                    // The form has closed (ObjectDisposedException is one of these), so the
+                    // worker ends with it.
+                    img.Dispose();
+                    return;
+                }
             }
         }
 
         private void SetImage(Bitmap bitmap)
         {
+            // The previous preview is a clone that only the picture box holds.
+            Image old = this.m_pct.Image;
             this.m_pct.Image = bitmap;
+            if (old != null)
+            {
+                old.Dispose();
+            }
         }
 
         private void m_pct_MouseDown(object sender, MouseEventArgs e)
@@ -435,16 +457,20 @@ namespace shirocs
         private Bitmap Apploval()
         {
             Bitmap tempImage;
-            if (m_rect == Rectangle.Empty)
+            // The preview worker clones m_img under the same lock.
+            lock (m_sync)
             {
-                tempImage = m_img.Clone() as Bitmap;
-            }
-            else
-            {
-                tempImage = new Bitmap(m_rect.Size.Width, m_rect.Size.Height);
-                using (Graphics graphics = Graphics.FromImage(tempImage))
+                if (m_rect == Rectangle.Empty)
                 {
-                    graphics.DrawImage(m_img, new Rectangle(Point.Empty, tempImage.Size), m_rect, GraphicsUnit.Pixel);
+                    tempImage = m_img.Clone() as Bitmap;
+                }
+                else
+                {
+                    tempImage = new Bitmap(m_rect.Size.Width, m_rect.Size.Height);
+                    using (Graphics graphics = Graphics.FromImage(tempImage))
+                    {
+                        graphics.DrawImage(m_img, new Rectangle(Point.Empty, tempImage.Size), m_rect, GraphicsUnit.Pixel);
+                    }
                 }
             }
 
@@ -464,21 +490,22 @@ namespace shirocs
             {
                 // The whitened image is built before the overwrite prompt. A failure in building
                 // it is reported as a save error.
-                Bitmap image = Apploval();
-
-                //上書き確認
-                if (File.Exists(filePath))
+                using (Bitmap image = Apploval())
                 {
-                    if (MessageBox.Show(
-                        this, "上書きします。" + Environment.NewLine + "よろしいですか？", "確認",
-                        MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2)
-                            != DialogResult.Yes)
+                    //上書き確認
+                    if (File.Exists(filePath))
                     {
-                        return;
+                        if (MessageBox.Show(
+                            this, "上書きします。" + Environment.NewLine + "よろしいですか？", "確認",
+                            MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2)
+                                != DialogResult.Yes)
+                        {
+                            return;
+                        }
                     }
-                }
 
-                image.Save(filePath, m_imgFormat);
+                    image.Save(filePath, m_imgFormat);
+                }
 
                 // Reloading after the save shows the file as written and clears the selection.
                 LoadFromFile(filePath);

@@ -114,13 +114,21 @@ namespace shirocs.Tests
         {
             using (FormMain form = Start())
             {
-                Reach.Call(form, "LoadFromFile", MakePage("page.png", 200, 40));
+                string page = MakePage("page.png", 200, 40);
+                Reach.Call(form, "LoadFromFile", page);
 
                 Assert.Equal("page.png - Shirocs", form.Text);
                 Image preview = Preview(form, null);
                 Assert.Equal(Color.White.ToArgb(), Probe(preview, -1).ToArgb());
                 Assert.Equal(s_smudge.ToArgb(), Probe(preview, 0).ToArgb());
                 Assert.Equal(Color.Red.ToArgb(), Probe(preview, 1).ToArgb());
+
+                // A file that fails to open leaves the page, and Save, where they were.
+                string notImage = Path.Combine(m_dir, "note.png");
+                File.WriteAllText(notImage, "not an image");
+                Reach.Messages(() => Reach.Call(form, "LoadFromFile", notImage));
+                Assert.Equal("page.png - Shirocs", form.Text);
+                Assert.Equal(page, Reach.Get<string>(form, "m_filePath"));
             }
         }
 
@@ -152,9 +160,12 @@ namespace shirocs.Tests
                 Image preview = Preview(form, null);
 
                 // End moves the bar to its maximum and raises Scroll, as the key does for a user.
+                Image before = preview;
                 Reach.Call(Bar(form, 0), "OnKeyDown", new KeyEventArgs(Keys.End));
                 Assert.Equal("白くする=100% / G(グレー)判断度=25%", Status(form));
                 preview = Preview(form, preview);
+                // The replaced preview is released, as a disposed image has no width.
+                Assert.Throws<ArgumentException>(() => before.Width);
                 Assert.Equal(Color.White.ToArgb(), Probe(preview, 0).ToArgb());
                 Assert.Equal(s_pink.ToArgb(), Probe(preview, 2).ToArgb());
 
