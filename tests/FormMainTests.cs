@@ -159,8 +159,8 @@ namespace shirocs.Tests
                 Reach.Call(form, "LoadFromFile", MakePage("page.png", 200, 40));
                 Image preview = Preview(form, null);
 
-                // End moves the bar to its maximum and raises Scroll, as the key does for a user.
                 Image before = preview;
+                // End moves the bar to its maximum and raises Scroll, as the key does for a user.
                 Reach.Call(Bar(form, 0), "OnKeyDown", new KeyEventArgs(Keys.End));
                 Assert.Equal("白くする=100% / G(グレー)判断度=25%", Status(form));
                 preview = Preview(form, preview);
