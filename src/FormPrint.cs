@@ -133,8 +133,8 @@ namespace shirocs
 			r.Width -= yohaku * 2;
 			r.Height -= yohaku * 2;
 
-			float aspectScreen = (float)r.Width / (float)r.Height;
-			float aspectImage = (float)m_img.Width / (float)m_img.Height;
+			float aspectScreen = (float)r.Width / r.Height;
+			float aspectImage = (float)m_img.Width / m_img.Height;
 			Rectangle r2 = r;
 			Rectangle r3 = r;
 
@@ -154,7 +154,7 @@ namespace shirocs
 			}
 			// Offsets shift the whole drawing after fitting, so the image can be pushed off the
 			// paper; they are not clamped against the margin.
-			e.Graphics.TranslateTransform((float)(float)this.m_numH.Value, (float)(float)this.m_numV.Value);
+			e.Graphics.TranslateTransform((float)this.m_numH.Value, (float)this.m_numV.Value);
 			e.Graphics.DrawImage(m_img, r3);
 			e.HasMorePages = false;
 		}
