@@ -135,27 +135,26 @@ namespace shirocs
 
 			float aspectScreen = (float)r.Width / r.Height;
 			float aspectImage = (float)m_img.Width / m_img.Height;
-			Rectangle r2 = r;
-			Rectangle r3 = r;
+			Rectangle imageRect = r;
 
-			// Page wider than image: fit to width and centre vertically. Example: area 800x1000,
+			// Image wider than the area: fit to width and centre vertically. Example: area 800x1000,
 			// image aspect 2.0 gives height 400, top offset 500-200=300.
 			if (aspectScreen < aspectImage)
 			{
-				r3.Height = (int)(r3.Width / aspectImage);
-				r3 = new Rectangle(r3.X, r3.Y + r2.Height / 2 - r3.Height / 2, r3.Width, r3.Height);
+				imageRect.Height = (int)(imageRect.Width / aspectImage);
+				imageRect = new Rectangle(imageRect.X, imageRect.Y + r.Height / 2 - imageRect.Height / 2, imageRect.Width, imageRect.Height);
 			}
 			else
 			{
 				// Otherwise fit to height and centre horizontally; the int cast truncates, so the
 				// image may fall short by a pixel.
-				r3.Width = (int)(r3.Height * aspectImage);
-				r3 = new Rectangle(r3.X + r2.Width / 2 - r3.Width / 2, r3.Y, r3.Width, r3.Height);
+				imageRect.Width = (int)(imageRect.Height * aspectImage);
+				imageRect = new Rectangle(imageRect.X + r.Width / 2 - imageRect.Width / 2, imageRect.Y, imageRect.Width, imageRect.Height);
 			}
 			// Offsets shift the whole drawing after fitting, so the image can be pushed off the
 			// paper; they are not clamped against the margin.
 			e.Graphics.TranslateTransform((float)this.m_numH.Value, (float)this.m_numV.Value);
-			e.Graphics.DrawImage(m_img, r3);
+			e.Graphics.DrawImage(m_img, imageRect);
 			e.HasMorePages = false;
 		}
 
