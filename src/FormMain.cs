@@ -454,7 +454,7 @@ namespace shirocs
         /// is copied, at 1:1 pixel scale, and then whitened. The result is a new bitmap that the
         /// caller owns.
         /// </summary>
-        private Bitmap Apploval()
+        private Bitmap CreateWhitenedImage()
         {
             Bitmap tempImage;
             // The preview worker clones m_img under the same lock.
@@ -490,7 +490,7 @@ namespace shirocs
             {
                 // The whitened image is built before the overwrite prompt. A failure in building
                 // it is reported as a save error.
-                using (Bitmap image = Apploval())
+                using (Bitmap image = CreateWhitenedImage())
                 {
                     //上書き確認
                     if (File.Exists(filePath))
@@ -563,7 +563,7 @@ namespace shirocs
                 using (FormPrint formPrint = new FormPrint(s_iniFilePath))
                 {
                     // The print image is disposed once the print dialog closes.
-                    using (Image print = Apploval())
+                    using (Image print = CreateWhitenedImage())
                     {
                         formPrint.ShowDialog(print);
                     }
